@@ -1,0 +1,83 @@
+using System;
+using System.Buffers.Binary;
+using System.Linq;
+using System.Text;
+using EVVETIA.SYMELOR.MelreVan;
+using Xunit;
+
+namespace MelreVan.Tests
+{
+    public class MessageTests
+    {
+        // Writes value + 1000 at each offset, so every field reads a value of its own
+        private static byte[] Message(int size, params int[] intOffsets)
+        {
+            byte[] buffer = new byte[size];
+            foreach (int pos in intOffsets)
+            {
+                BinaryPrimitives.WriteInt32LittleEndian(buffer.AsSpan(pos), pos + 1000);
+            }
+            return buffer;
+        }
+
+        [Fact]
+        public void Server2EMSMessageInfo_ReadsEachFieldFromItsOffset()
+        {
+            byte[] buffer = Message(10958, 0, 4, 8, 12, 16, 20, 24, 228, 232, 338, 342, 558, 674, 678, 710, 950, 954);
+            Encoding.ASCII.GetBytes("EMS-01").CopyTo(buffer, 28);
+            buffer[128] = 0x4D;
+            buffer[236] = 0xAA;
+            BinaryPrimitives.WriteInt16LittleEndian(buffer.AsSpan(336), -3);
+            buffer[346] = 0xC1;
+            buffer[714] = 0x50;
+            buffer[838] = 0x46;
+            buffer[958] = 0x5A;
+            buffer[10957] = 0x5C;
+
+            Server2EMSMessageInfo m = new Server2EMSMessageInfo(buffer);
+
+            Assert.Equal(new[] { 0, 4, 8, 12, 16, 20, 24, 228, 232, 338, 342, 558, 674, 678, 710, 950, 954 }, new[] {
+                m.MessageType.value, m.MessageID.value, m.RequesterID.value, m.UTID.value, m.EncoderID.value,
+                m.TerminalID.value, m.PMSID.value, m.Coercivity.value, m.EncoderType.value, m.RFIDSecurity.value,
+                m.ReadWriteKCInfo1.wReadWriteLength.value, m.ReadWriteKCInfo2.iReadWriteFormat.value,
+                m.ReadWriteKCInfo3.iReadWriteOption.value, m.EncoderConfigInfo.EncoderType.value,
+                m.EncoderConfigInfo.Stopbits.value, m.PrinterLayoutInfo.uiPrintText2YCoordinates.value,
+                m.SpecialCommandInfo.wSpecialCommandLength.value }.Select(v => v - 1000));
+            Assert.Equal("EMS-01", m.EMSComputerName.svalue.TrimEnd('\0'));
+            Assert.Equal(100, m.EMSComputerName.value.Length);
+            Assert.Equal(0x4D, m.MsgData.value[0]);
+            Assert.Equal(0xAA, m.MACAddress.value[0]);
+            Assert.Equal(-3, m.AtlasKeycardType.value);
+            Assert.Equal(0xC1, m.ReadWriteKCInfo1.ReadWriteBuffer.value[0]);
+            Assert.Equal(0x50, m.PrinterLayoutInfo.cPrinterName.value[0]);
+            Assert.Equal(0x46, m.PrinterLayoutInfo.cFontName.value[0]);
+            Assert.Equal(0x5A, m.SpecialCommandInfo.SpecialCommandBuffer.value[0]);
+            Assert.Equal(0x5C, m.SpecialCommandInfo.SpecialCommandBuffer.value[9999]);
+        }
+
+        [Fact]
+        public void EMS2ServerMessageInfo_ReadsEachFieldFromItsOffset()
+        {
+            byte[] buffer = Message(10580, 0, 4, 8, 12, 16, 20, 24, 28, 132, 236, 452, 568, 572, 576);
+            Encoding.ASCII.GetBytes("EMS-02").CopyTo(buffer, 32);
+            buffer[136] = 0x4D;
+            buffer[240] = 0xC1;
+            buffer[580] = 0x5A;
+            buffer[10579] = 0x5C;
+
+            EMS2ServerMessageInfo m = new EMS2ServerMessageInfo(buffer);
+
+            Assert.Equal(new[] { 0, 4, 8, 12, 16, 20, 24, 28, 132, 236, 452, 568, 572, 576 }, new[] {
+                m.ENCMessageType.value, m.MessageID.value, m.RequesterID.value, m.UTID.value, m.EncoderID.value,
+                m.TerminalID.value, m.PMSID.value, m.CyclesSinceLastCleaning.value, m.EncoderType.value,
+                m.ReadWriteKCInfo1.wReadWriteLength.value, m.ReadWriteKCInfo2.iReadWriteFormat.value,
+                m.ReadWriteKCInfo3.iReadWriteOption.value, m.Result.value,
+                m.SpecialCommandInfo.wSpecialCommandLength.value }.Select(v => v - 1000));
+            Assert.Equal("EMS-02", m.EMSComputerName.svalue.TrimEnd('\0'));
+            Assert.Equal(0x4D, m.MsgData.value[0]);
+            Assert.Equal(0xC1, m.ReadWriteKCInfo1.ReadWriteBuffer.value[0]);
+            Assert.Equal(0x5A, m.SpecialCommandInfo.SpecialCommandBuffer.value[0]);
+            Assert.Equal(0x5C, m.SpecialCommandInfo.SpecialCommandBuffer.value[9999]);
+        }
+    }
+}
