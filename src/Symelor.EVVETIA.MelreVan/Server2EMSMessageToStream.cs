@@ -19,6 +19,8 @@ namespace EVVETIA.SYMELOR.MelreVan {
 		private BytesFromInt32 PMSIDBytes;
 		private BytesFromInt32 CoercivityBytes;
 		private BytesFromInt32 EncoderTypeBytes;
+		private BytesFromInt16 AtlasKeycardTypeBytes;
+		private BytesFromInt32 RFIDSecurityBytes;
 		private BytesFromInt32 WriteFormatBytes1;
 		private BytesFromInt32 WriteFormatBytes2;
 		private BytesFromInt32 WriteFormatBytes3;
@@ -148,6 +150,20 @@ namespace EVVETIA.SYMELOR.MelreVan {
 						}
 					}
 					
+
+
+			
+					AtlasKeycardTypeBytes = new BytesFromInt16(Info.AtlasKeycardType.value);
+					for (int i = 0; i < AtlasKeycardTypeBytes.length; i++) {
+						bBytes.Add(AtlasKeycardTypeBytes.value[i]);
+					}
+
+
+			
+					RFIDSecurityBytes = new BytesFromInt32(Info.RFIDSecurity.value);
+					for (int i = 0; i < RFIDSecurityBytes.length; i++) {
+						bBytes.Add(RFIDSecurityBytes.value[i]);
+					}
 
 
 			

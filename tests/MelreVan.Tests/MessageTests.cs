@@ -55,6 +55,78 @@ namespace MelreVan.Tests
             Assert.Equal(0x5C, m.SpecialCommandInfo.SpecialCommandBuffer.value[9999]);
         }
 
+        private static Server2EMSMessageInfo ComposedServer2EMS()
+        {
+            Server2EMSMessageInfo m = new Server2EMSMessageInfo();
+            m.MessageID.value = 42;
+            m.EMSComputerName.value = Encoding.ASCII.GetBytes("EMS-01");
+            m.AtlasKeycardType.value = -3;
+            m.RFIDSecurity.value = 7;
+            m.ReadWriteKCInfo1.wReadWriteLength.value = 16;
+            new byte[] { 0x00, 0x80, 0xFF }.CopyTo(m.ReadWriteKCInfo1.ReadWriteBuffer.value, 5);
+            m.PrinterLayoutInfo.uiPrintText1XCoordinates.value = 120;
+            m.SpecialCommandInfo.wSpecialCommandLength.value = 2;
+            m.SpecialCommandInfo.SpecialCommandBuffer.value[9999] = 0xEE;
+            return m;
+        }
+
+        [Fact]
+        public void Server2EMSMessage_ComposedFromBlank_EncodesAllZerosButWhatWasSet()
+        {
+            byte[] expected = new byte[10958];
+            BinaryPrimitives.WriteInt32LittleEndian(expected.AsSpan(4), 42);
+            Encoding.ASCII.GetBytes("EMS-01").CopyTo(expected, 28);
+            BinaryPrimitives.WriteInt16LittleEndian(expected.AsSpan(336), -3);
+            BinaryPrimitives.WriteInt32LittleEndian(expected.AsSpan(338), 7);
+            BinaryPrimitives.WriteInt32LittleEndian(expected.AsSpan(342), 16);
+            new byte[] { 0x00, 0x80, 0xFF }.CopyTo(expected, 351);
+            BinaryPrimitives.WriteInt32LittleEndian(expected.AsSpan(938), 120);
+            BinaryPrimitives.WriteInt32LittleEndian(expected.AsSpan(954), 2);
+            expected[10957] = 0xEE;
+
+            Server2EMSMessageToStream stream = new Server2EMSMessageToStream(ComposedServer2EMS());
+
+            Assert.Equal(10958, stream.length);
+            Assert.Equal(expected, stream.value);
+        }
+
+        [Fact]
+        public void Server2EMSMessage_RoundTripsBothWays()
+        {
+            Server2EMSMessageInfo m = new Server2EMSMessageInfo(new Server2EMSMessageToStream(ComposedServer2EMS()).value);
+            Assert.Equal(42, m.MessageID.value);
+            Assert.Equal("EMS-01", m.EMSComputerName.svalue.TrimEnd('\0'));
+            Assert.Equal(-3, m.AtlasKeycardType.value);
+            Assert.Equal(7, m.RFIDSecurity.value);
+            Assert.Equal(16, m.ReadWriteKCInfo1.wReadWriteLength.value);
+            Assert.Equal(new byte[] { 0x00, 0x80, 0xFF }, m.ReadWriteKCInfo1.ReadWriteBuffer.value.Skip(5).Take(3));
+            Assert.Equal(120, m.PrinterLayoutInfo.uiPrintText1XCoordinates.value);
+            Assert.Equal(2, m.SpecialCommandInfo.wSpecialCommandLength.value);
+            Assert.Equal(0xEE, m.SpecialCommandInfo.SpecialCommandBuffer.value[9999]);
+
+            byte[] bytes = new byte[10958];
+            new Random(1).NextBytes(bytes);
+            new byte[] { 0x41, 0x00, 0x80, 0xFF, 0x42 }.CopyTo(bytes, 500);
+            Assert.Equal(bytes, new Server2EMSMessageToStream(new Server2EMSMessageInfo(bytes)).value);
+        }
+
+        [Fact]
+        public void Server2EMSMessageInfo_Copy_LeavesTheSourceAsItWas()
+        {
+            Server2EMSMessageInfo source = ComposedServer2EMS();
+            byte[] before = new Server2EMSMessageToStream(source).value;
+
+            Server2EMSMessageInfo copy = new Server2EMSMessageInfo(source);
+            Assert.Equal(before, new Server2EMSMessageToStream(copy).value);
+            copy.MessageID.value = 99;
+            copy.ReadWriteKCInfo1.ReadWriteBuffer.value[5] = 0x11;
+            copy.EncoderConfigInfo.ComPort.value = 3;
+            copy.PrinterLayoutInfo.cPrinterName.value[0] = 0x50;
+            copy.SpecialCommandInfo.SpecialCommandBuffer.value[9999] = 0x22;
+
+            Assert.Equal(before, new Server2EMSMessageToStream(source).value);
+        }
+
         [Fact]
         public void EMS2ServerMessageInfo_ReadsEachFieldFromItsOffset()
         {
