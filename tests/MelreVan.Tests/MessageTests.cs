@@ -151,5 +151,29 @@ namespace MelreVan.Tests
             Assert.Equal(0x5A, m.SpecialCommandInfo.SpecialCommandBuffer.value[0]);
             Assert.Equal(0x5C, m.SpecialCommandInfo.SpecialCommandBuffer.value[9999]);
         }
+
+        [Fact]
+        public void EMS2ServerMessage_ComposedFromBlank_RoundTripsBothWays()
+        {
+            EMS2ServerMessageInfo composed = new EMS2ServerMessageInfo();
+            composed.CyclesSinceLastCleaning.value = 12;
+            composed.Result.value = -1;
+            composed.EMSComputerName.value = Encoding.ASCII.GetBytes("EMS-02");
+            new byte[] { 0x00, 0x80, 0xFF }.CopyTo(composed.ReadWriteKCInfo2.ReadWriteBuffer.value, 5);
+
+            EMS2ServerMessageToStream stream = new EMS2ServerMessageToStream(composed);
+            EMS2ServerMessageInfo m = new EMS2ServerMessageInfo(stream.value);
+
+            Assert.Equal(10580, stream.length);
+            Assert.Equal(12, m.CyclesSinceLastCleaning.value);
+            Assert.Equal(-1, m.Result.value);
+            Assert.Equal("EMS-02", m.EMSComputerName.svalue.TrimEnd('\0'));
+            Assert.Equal(new byte[] { 0x00, 0x80, 0xFF }, m.ReadWriteKCInfo2.ReadWriteBuffer.value.Skip(5).Take(3));
+
+            byte[] bytes = new byte[10580];
+            new Random(2).NextBytes(bytes);
+            new byte[] { 0x41, 0x00, 0x80, 0xFF, 0x42 }.CopyTo(bytes, 300);
+            Assert.Equal(bytes, new EMS2ServerMessageToStream(new EMS2ServerMessageInfo(bytes)).value);
+        }
     }
 }

@@ -83,7 +83,24 @@ namespace EVVETIA.SYMELOR.MelreVan
         }
 
         public EMS2ServerMessageInfo()
-        { }
+        {
+            ENCMessageType = new Int32FromBytes();
+            MessageID = new Int32FromBytes();
+            RequesterID = new Int32FromBytes();
+            UTID = new Int32FromBytes();
+            EncoderID = new Int32FromBytes();
+            TerminalID = new Int32FromBytes();
+            PMSID = new Int32FromBytes();
+            CyclesSinceLastCleaning = new Int32FromBytes();
+            EMSComputerName = new BytesBuffer();
+            EncoderType = new Int32FromBytes();
+            MsgData = new BytesBuffer();
+            ReadWriteKCInfo1 = new ENC_READ_WRITE_KEYCARD_INFO();
+            ReadWriteKCInfo2 = new ENC_READ_WRITE_KEYCARD_INFO();
+            ReadWriteKCInfo3 = new ENC_READ_WRITE_KEYCARD_INFO();
+            Result = new Int32FromBytes();
+            SpecialCommandInfo = new ENC_SPECIAL_COMMAND_INFO();
+        }
 
 
     }
