@@ -21,7 +21,7 @@ namespace EVVETIA.SYMELOR.MelreVan {
 		private Int32FromBytes UTCoffset;
 
 		public DateTimeFromBytes(byte[] buffer, int index) {
-			length = (int)index;
+			length = index;
 			this.year = new Int32FromBytes(buffer, index);
 			index += year.length;
 			this.month = new Int32FromBytes(buffer, index);
@@ -41,8 +41,7 @@ namespace EVVETIA.SYMELOR.MelreVan {
 			try {
 				value = new DateTime(year.value, month.value, day.value, hour.value, minutes.value, seconds.value);
 			}
-			catch (Exception e)	{
-				value = new DateTime();
+			catch (Exception)	{
 				value = System.DateTime.Now;
 			}
 			length  = index - length;
