@@ -436,10 +436,10 @@ namespace EVVETIA.SYMELOR.MelreVan {
 
 			this.length = bBytes.Count;
 			this.value = new Byte[bBytes.Count];
-			System.Collections.IEnumerator myOtherEnumerator = bBytes.GetEnumerator();
+			System.Collections.IEnumerator enumerator = bBytes.GetEnumerator();
 			int index = 0;
-			while (myOtherEnumerator.MoveNext()) {
-				this.value[index] = Convert.ToByte(myOtherEnumerator.Current);
+			while (enumerator.MoveNext()) {
+				this.value[index] = Convert.ToByte(enumerator.Current);
 				index++;
 			}
 

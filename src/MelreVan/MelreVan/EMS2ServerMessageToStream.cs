@@ -43,105 +43,105 @@ namespace EVVETIA.SYMELOR.MelreVan
         private BytesFromInt32 WriteTrackBytes2;
         private BytesFromInt32 WriteTrackBytes3;
         private BytesFromInt32 ResultBytes;
-        private BytesFromInt32 SpecialCommandLengthBytes1;
+        private BytesFromInt32 SpecialCommandLengthBytes;
 
 
         public EMS2ServerMessageToStream(EMS2ServerMessageInfo Info)
         {
-            ArrayList a=new ArrayList();
+            ArrayList bBytes=new ArrayList();
             
             MessageTypeBytes = new BytesFromInt32(Info.ENCMessageType.value);
             for (int x = 0; x < MessageTypeBytes.length; x++)
             {
-                a.Add(MessageTypeBytes.value[x]);
+                bBytes.Add(MessageTypeBytes.value[x]);
             }
 
             EncoderMessageIDBytes = new BytesFromInt32(Info.MessageID.value);
             for (int x = 0; x < EncoderMessageIDBytes.length; x++)
             {
-                a.Add(EncoderMessageIDBytes.value[x]);
+                bBytes.Add(EncoderMessageIDBytes.value[x]);
             }
 
             RequesterIDBytes = new BytesFromInt32(Info.RequesterID.value);
             for (int x = 0; x < RequesterIDBytes.length; x++)
             {
-                a.Add(RequesterIDBytes.value[x]);
+                bBytes.Add(RequesterIDBytes.value[x]);
             }
 
             UTIDBytes = new BytesFromInt32(Info.UTID.value);
             for (int x = 0; x < UTIDBytes.length; x++)
             {
-                a.Add(UTIDBytes.value[x]);
+                bBytes.Add(UTIDBytes.value[x]);
             }
             
             EncoderIDBytes = new BytesFromInt32(Info.EncoderID.value);
             for (int x = 0; x < EncoderIDBytes.length; x++)
             {
-                a.Add(EncoderIDBytes.value[x]);
+                bBytes.Add(EncoderIDBytes.value[x]);
             }
 
             TerminalIDBytes = new BytesFromInt32(Info.TerminalID.value);
             for (int x = 0; x < TerminalIDBytes.length; x++)
             {
-                a.Add(TerminalIDBytes.value[x]);
+                bBytes.Add(TerminalIDBytes.value[x]);
             }
 
             PMSIDBytes = new BytesFromInt32(Info.PMSID.value);
             for (int x = 0; x < PMSIDBytes.length; x++)
             {
-                a.Add(PMSIDBytes.value[x]);
+                bBytes.Add(PMSIDBytes.value[x]);
             }
 
             CyclesSinceLastCleaningBytes = new BytesFromInt32(Info.CyclesSinceLastCleaning.value);
             for (int x = 0; x < CyclesSinceLastCleaningBytes.length; x++)
             {
-                a.Add(CyclesSinceLastCleaningBytes.value[x]);
+                bBytes.Add(CyclesSinceLastCleaningBytes.value[x]);
             }
 
             for (int x = 0; x < Info.EMSComputerName.svalue.Length; x++)
             {
-                a.Add(Info.EMSComputerName.svalue[x]);
+                bBytes.Add(Info.EMSComputerName.svalue[x]);
             }
             for (int x = Info.EMSComputerName.svalue.Length; x < 100; x++)
             {
-                a.Add(0x00);
+                bBytes.Add(0x00);
             }
 
             EncoderTypeBytes = new BytesFromInt32(Info.EncoderType.value);
             for (int x = 0; x < EncoderTypeBytes.length; x++)
             {
-                a.Add(EncoderTypeBytes.value[x]);
+                bBytes.Add(EncoderTypeBytes.value[x]);
             }
 
             for (int x = 0; x < Info.MsgData.svalue.Length; x++)
             {
-                a.Add(Info.MsgData.value[x]);
+                bBytes.Add(Info.MsgData.value[x]);
             }
             for (int x = Info.MsgData.svalue.Length; x < 100; x++)
             {
-                a.Add(0x00);
+                bBytes.Add(0x00);
             }
 
             WriteLengthBytes1 = new BytesFromInt32(Info.ReadWriteKCInfo1.wReadWriteLength.value);
             for (int x = 0; x < WriteLengthBytes1.length; x++)
             {
-                a.Add(WriteLengthBytes1.value[x]);
+                bBytes.Add(WriteLengthBytes1.value[x]);
             }
             for (int x = 0; x < 100; x++)
             {
-                a.Add(Info.ReadWriteKCInfo1.ReadWriteBuffer.value[x]);
+                bBytes.Add(Info.ReadWriteKCInfo1.ReadWriteBuffer.value[x]);
             }
 
             WriteFormatBytes1 = new BytesFromInt32(Info.ReadWriteKCInfo1.iReadWriteFormat.value);
             for (int x = 0; x < WriteFormatBytes1.length; x++)
             {
-                a.Add(WriteFormatBytes1.value[x]);
+                bBytes.Add(WriteFormatBytes1.value[x]);
             }
 
             WriteTrackBytes1 = new BytesFromInt32(Info.ReadWriteKCInfo1.iReadWriteOption.value);
             for (int x = 0; x < WriteTrackBytes1.length; x++)
             {
-                a.Add(WriteTrackBytes1.value[x]);
+                bBytes.Add(WriteTrackBytes1.value[x]);
             }
 
             ////////////////////////// 2
@@ -149,23 +149,23 @@ namespace EVVETIA.SYMELOR.MelreVan
             WriteLengthBytes2 = new BytesFromInt32(Info.ReadWriteKCInfo2.wReadWriteLength.value);
             for (int x = 0; x < WriteLengthBytes2.length; x++)
             {
-                a.Add(WriteLengthBytes2.value[x]);
+                bBytes.Add(WriteLengthBytes2.value[x]);
             }
             for (int x = 0; x < 100; x++)
             {
-                a.Add(Info.ReadWriteKCInfo2.ReadWriteBuffer.value[x]);
+                bBytes.Add(Info.ReadWriteKCInfo2.ReadWriteBuffer.value[x]);
             }
 
             WriteFormatBytes2 = new BytesFromInt32(Info.ReadWriteKCInfo2.iReadWriteFormat.value);
             for (int x = 0; x < WriteFormatBytes2.length; x++)
             {
-                a.Add(WriteFormatBytes2.value[x]);
+                bBytes.Add(WriteFormatBytes2.value[x]);
             }
 
             WriteTrackBytes2 = new BytesFromInt32(Info.ReadWriteKCInfo2.iReadWriteOption.value);
             for (int x = 0; x < WriteTrackBytes2.length; x++)
             {
-                a.Add(WriteTrackBytes2.value[x]);
+                bBytes.Add(WriteTrackBytes2.value[x]);
             }
 
             ////////////////////////// 3
@@ -173,50 +173,50 @@ namespace EVVETIA.SYMELOR.MelreVan
             WriteLengthBytes3 = new BytesFromInt32(Info.ReadWriteKCInfo3.wReadWriteLength.value);
             for (int x = 0; x < WriteLengthBytes3.length; x++)
             {
-                a.Add(WriteLengthBytes3.value[x]);
+                bBytes.Add(WriteLengthBytes3.value[x]);
             }
             for (int x = 0; x < 100; x++)
             {
-                a.Add(Info.ReadWriteKCInfo3.ReadWriteBuffer.value[x]);
+                bBytes.Add(Info.ReadWriteKCInfo3.ReadWriteBuffer.value[x]);
             }
 
             WriteFormatBytes3 = new BytesFromInt32(Info.ReadWriteKCInfo3.iReadWriteFormat.value);
             for (int x = 0; x < WriteFormatBytes3.length; x++)
             {
-                a.Add(WriteFormatBytes3.value[x]);
+                bBytes.Add(WriteFormatBytes3.value[x]);
             }
 
             WriteTrackBytes3 = new BytesFromInt32(Info.ReadWriteKCInfo3.iReadWriteOption.value);
             for (int x = 0; x < WriteTrackBytes3.length; x++)
             {
-                a.Add(WriteTrackBytes3.value[x]);
+                bBytes.Add(WriteTrackBytes3.value[x]);
             }
 
             ResultBytes = new BytesFromInt32(Info.Result.value);
             for (int x = 0; x < ResultBytes.length; x++)
             {
-                a.Add(ResultBytes.value[x]);
+                bBytes.Add(ResultBytes.value[x]);
             }
 
-            SpecialCommandLengthBytes1 = new BytesFromInt32(Info.SpecialCommandInfo.wSpecialCommandLength.value);
-            for (int x = 0; x < SpecialCommandLengthBytes1.length; x++)
+            SpecialCommandLengthBytes = new BytesFromInt32(Info.SpecialCommandInfo.wSpecialCommandLength.value);
+            for (int x = 0; x < SpecialCommandLengthBytes.length; x++)
             {
-                a.Add(SpecialCommandLengthBytes1.value[x]);
+                bBytes.Add(SpecialCommandLengthBytes.value[x]);
             }
             for (int x = 0; x < 10000; x++)
             {
-                a.Add(Info.SpecialCommandInfo.SpecialCommandBuffer.value[x]);
+                bBytes.Add(Info.SpecialCommandInfo.SpecialCommandBuffer.value[x]);
             }
 
 
-            length = a.Count;
-            value=new byte[a.Count];
-            IEnumerator b=a.GetEnumerator();
-            int x1=0;
-            while(b.MoveNext())
+            length = bBytes.Count;
+            value=new byte[bBytes.Count];
+            IEnumerator enumerator=bBytes.GetEnumerator();
+            int index=0;
+            while(enumerator.MoveNext())
             {
-                value[x1]=Convert.ToByte(b.Current);
-                x1++;
+                value[index]=Convert.ToByte(enumerator.Current);
+                index++;
             }
 
 

@@ -31,9 +31,9 @@ namespace EVVETIA.SYMELOR.MelreVan
         {
             get
             {
-                List<byte> s = new List<byte>();
-                s.AddRange(BitConverter.GetBytes(MessageType)); // 0
-                return s.ToArray();
+                List<byte> bytes = new List<byte>();
+                bytes.AddRange(BitConverter.GetBytes(MessageType)); // 0
+                return bytes.ToArray();
             }
         }
 
