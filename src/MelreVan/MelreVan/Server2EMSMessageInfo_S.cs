@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using GenericToolBox;
-using EVVETIA.SYMELOR.MelreVan;
 
 namespace EVVETIA.SYMELOR.MelreVan
 {

@@ -1,5 +1,4 @@
 using System;
-using EVVETIA.SYMELOR.MelreVan;
 
 namespace EVVETIA.SYMELOR.MelreVan
 {
