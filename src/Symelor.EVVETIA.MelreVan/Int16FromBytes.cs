@@ -14,7 +14,7 @@ namespace EVVETIA.SYMELOR.MelreVan {
 		public Int16 length;
 
 		/// <summary>
-		/// Convert 2 bytes to an unsigned int 
+		/// Convert 2 bytes to a 16-bit integer
 		/// </summary>
 		/// <param name="data">Array of bytes to convert</param>
 		/// <param name="pos">index into data</param>

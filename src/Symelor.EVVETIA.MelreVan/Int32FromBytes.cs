@@ -18,7 +18,7 @@ namespace EVVETIA.SYMELOR.MelreVan {
 
 
 		/// <summary>
-		/// Convert 4 bytes to an unsigned int 
+		/// Convert 4 bytes to an integer
 		/// </summary>
 		/// <param name="data">Array of bytes to convert</param>
 		/// <param name="pos">index into data</param>
