@@ -203,7 +203,7 @@ namespace EVVETIA.SYMELOR.MelreVan
             {
                 bBytes.Add(SpecialCommandLengthBytes.value[x]);
             }
-            for (int x = 0; x < 10000; x++)
+            for (int x = 0; x < ENC_SPECIAL_COMMAND_INFO.SpecialCommandBufferSize; x++)
             {
                 bBytes.Add(Info.SpecialCommandInfo.SpecialCommandBuffer.value[x]);
             }

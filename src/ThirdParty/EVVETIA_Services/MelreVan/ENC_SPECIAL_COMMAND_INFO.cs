@@ -9,7 +9,7 @@ namespace EVVETIA.SYMELOR.MelreVan
     [Serializable]
     public class ENC_SPECIAL_COMMAND_INFO
     {
-        private const int SpecialCommandBufferSize = 10000;
+        public const int SpecialCommandBufferSize = 10000;
 
         public Int32FromBytes wSpecialCommandLength;
         public BytesBuffer SpecialCommandBuffer;
